@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// Resumes play at the saved build index in "Last_level", wrapping to 1 once the index reaches 16.
