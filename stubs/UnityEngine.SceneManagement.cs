@@ -40,17 +40,17 @@ namespace UnityEngine.SceneManagement
             if (loading != null)
             {
                 loading.isDone = true;
-                loading = null;
                 Open(loadingIndex);
             }
         }
 
         /// <summary>
-        /// Destroys the objects of the scene before, but those passed to DontDestroyOnLoad, and
-        /// with them their coroutines.
+        /// Ends any load asked for, and destroys the objects of the scene before, but those passed
+        /// to DontDestroyOnLoad, and with them their coroutines.
         /// </summary>
         internal static void Open(int sceneBuildIndex)
         {
+            loading = null;
             Engine.objects.RemoveAll(o => !o.persistent);
             activeScene = new Scene { name = Engine.buildScenes[sceneBuildIndex] };
             sceneLoaded?.Invoke(activeScene);

@@ -30,6 +30,8 @@ public class RewardTests : Game
         Engine.RunFrame(FrameLength);
         Assert.Equal(2, PlayerPrefs.GetInt("isloadads"));
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        Engine.RunFrame(FrameLength);
+        Assert.Equal(1, PlayerPrefs.GetInt("isloadads"));
         Watch();
         Engine.RunFrame(FrameLength);
         Assert.Equal(3, PlayerPrefs.GetInt("WatchVideo"));
