@@ -18,14 +18,6 @@ public abstract class Game
         Engine.RunFrame(FrameLength);
     }
 
-    protected static void Run(float seconds)
-    {
-        for (int frame = 0; frame < seconds / FrameLength; frame++)
-        {
-            Engine.RunFrame(FrameLength);
-        }
-    }
-
     /// <summary>
     /// Taps Play with the level saved, and runs the frame that loads it.
     /// </summary>
