@@ -13,6 +13,12 @@ public class RewardGoogleMobileAdsDemoScript : MonoBehaviour
 
     void Awake()
     {
+        // A later load of this scene brings a copy; the first one keeps serving alone.
+        if (FindObjectsOfType<RewardGoogleMobileAdsDemoScript>().Length > 1)
+        {
+            Destroy(gameObject);
+            return;
+        }
         DontDestroyOnLoad(this);
     }
 

@@ -131,6 +131,19 @@ namespace UnityEngine
         {
             target.gameObject.persistent = true;
         }
+
+        public static T[] FindObjectsOfType<T>() where T : MonoBehaviour
+        {
+            return Engine.objects.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<T>().ToArray();
+        }
+
+        /// <summary>
+        /// The object leaves its scene, and its behaviours are started and updated no more.
+        /// </summary>
+        public static void Destroy(GameObject target)
+        {
+            Engine.objects.Remove(target);
+        }
     }
 
     public struct Vector3
