@@ -24,7 +24,7 @@ public class Playloader : MonoBehaviour
         // Any saved index of 16 or above restarts at 1, e.g. 16 becomes 1 before loading.
         if (PlayerPrefs.GetInt("Last_level") >= 16)
         {
-            PlayerPrefs.SetInt("Last_level", 1);
+            PlayerPrefs.SetInt("Last_level", level_index);
         }
         StartCoroutine(LoadAsynchronously(PlayerPrefs.GetInt("Last_level")));
     }
